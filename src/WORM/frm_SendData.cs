@@ -208,8 +208,9 @@ namespace WORM
                                             }
                                             catch (Exception)
                                             {
-                                                // The same array slot is reused by the next machine,
-                                                // because arrayCnt is not advanced here.
+                                                // The half-filled slot is cleared and reused by the
+                                                // next machine, because arrayCnt is not advanced here.
+                                                MacDetailList[arrayCnt] = null;
                                                 MessageBox.Show("There was some error while collecting the data.", Program.VersionName);
                                             }
                                     }
