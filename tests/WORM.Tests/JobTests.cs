@@ -129,5 +129,20 @@ namespace WORM.Tests
             Assert.Equal("LAB-PC-03", sendData.dt.Rows.Cast<System.Data.DataRow>().Single()["computerName"]);
             Assert.True(sendData.IsDisposed);
         }
+    
+        [Fact]
+        public void Submit_GivesAServerMachineTheActivationKeyOfThisComputer()
+        {
+            Environment.SetEnvironmentVariable("WMI_INSTANCES", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wmi.json"));
+            Ui ui = new Ui();
+            frm_SendData sendData;
+            JObject upload = Submit(ui, 1, out sendData, Ui.Client("lab-server"));
+
+            Assert.StartsWith("Congratulations!!!\n1 Computer", ui.Messages[1]);
+            JToken server = upload["machineDetails"][0];
+            Assert.True((bool)server["lserverFlag"]);
+            // The first IP-enabled adapter's MAC 00:1A:2B:3C:4D:5E and disk signature 12345, reversed.
+            Assert.Equal("E5D4C3B2A10054321", (string)server["vsActivationKey"]);
+        }
     }
 }
