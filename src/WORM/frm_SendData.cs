@@ -499,10 +499,11 @@ namespace WORM
             String harddiskID = "";
             searcher = new ManagementObjectSearcher(scope, new ObjectQuery("Select signature,size, interfacetype from Win32_DiskDrive"));
             disks = searcher.Get();
-            // Stops at the first disk whose signature text is non-empty.
+            // Stops at the first disk whose signature text is non-empty. A disk with no
+            // signature, such as a GPT disk, gives empty text and the next disk is read.
             foreach (ManagementObject mo in disks)
             {
-                harddiskID = mo["signature"].ToString();
+                harddiskID = Convert.ToString(mo["signature"]);
                 if (harddiskID.Length > 0)
                 {
                     break;

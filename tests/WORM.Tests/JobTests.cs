@@ -141,7 +141,8 @@ namespace WORM.Tests
             Assert.StartsWith("Congratulations!!!\n1 Computer", ui.Messages[1]);
             JToken server = upload["machineDetails"][0];
             Assert.True((bool)server["lserverFlag"]);
-            // The first IP-enabled adapter's MAC 00:1A:2B:3C:4D:5E and disk signature 12345, reversed.
+            // The first IP-enabled adapter's MAC 00:1A:2B:3C:4D:5E and the first disk signature, 12345
+            // (the disk before it has none, as a GPT disk), reversed.
             Assert.Equal("E5D4C3B2A10054321", (string)server["vsActivationKey"]);
         }
     }
