@@ -225,11 +225,11 @@ namespace WORM
                                     rs.Method = HttpVerb.POST;
                                     string json = JsonConvert.SerializeObject(cd);
                                     rs.PostData = json;
-                                    string PostResponseStart = responseString = rs.MakeRequest();
+                                    responseString = rs.MakeRequest();
                                     // Only HTTP 200 counts as success. Any other status shows the
                                     // server's status message instead.
                                     if (rs.statusCode == 200)
-                                        MessageBox.Show("Congratulations!!!\n" + PostResponseStart + " Computer details uploaded successfully on SOLAR.\nKindly verify in your SOLAR login.", Program.VersionName);
+                                        MessageBox.Show("Congratulations!!!\n" + responseString + " Computer details uploaded successfully on SOLAR.\nKindly verify in your SOLAR login.", Program.VersionName);
                                     else
                                         MessageBox.Show(rs.statusMessage, Program.VersionName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 
@@ -474,7 +474,7 @@ namespace WORM
             // Each WMI call is limited to 3 seconds. The same timeout is set again on the scope's
             // own options.
             options.Timeout = new System.TimeSpan(0, 0, 0, 3, 0);
-            ManagementPath path = new ManagementPath(string.Format(@"root\cimv2"));
+            ManagementPath path = new ManagementPath(@"root\cimv2");
             ManagementScope scope = new ManagementScope(path, options);
             scope.Options.Timeout = new System.TimeSpan(0, 0, 0, 3, 0);
             ManagementObjectCollection disks;
