@@ -29,7 +29,7 @@ namespace WORM
 
 
         /// <summary>
-        /// Rebuilt on every send by CreatDataTable and holds one row per deleted machine.
+        /// Rebuilt on every send by CreateDataTable and holds one row per deleted machine.
         /// </summary>
         public DataTable dt;
 
@@ -72,7 +72,7 @@ namespace WORM
                         // This must run before the loop, because XmlOfDeletedMachineDetails adds
                         // rows to dt. Each Send builds a fresh table, so rows from an earlier
                         // attempt are discarded.
-                        CreatDataTable();
+                        CreateDataTable();
 
                         // rb_WormClient is checked by default and hidden in the designer.
                         if (rb_WormClient.Checked)
@@ -254,7 +254,7 @@ namespace WORM
         /// Column names must match the keys written in XmlOfDeletedMachineDetails. A name missing
         /// here makes that row assignment throw, and the row is dropped.
         /// </summary>
-        private DataTable CreatDataTable()
+        private DataTable CreateDataTable()
         {
             dt = new DataTable();
             dt.TableName = "CYRIRIO";
@@ -477,15 +477,15 @@ namespace WORM
             ManagementPath path = new ManagementPath(@"root\cimv2");
             ManagementScope scope = new ManagementScope(path, options);
             scope.Options.Timeout = new System.TimeSpan(0, 0, 0, 3, 0);
-            ManagementObjectCollection disks;
+            ManagementObjectCollection results;
 
             // Only the first IP-enabled adapter with a non-blank MAC is used. If none is found,
             // the MAC part of the key is empty.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, new ObjectQuery("Select * from Win32_NetworkAdapterConfiguration Where IPEnabled = True"));
 
-            disks = searcher.Get();
+            results = searcher.Get();
             String MACAddress = "";
-            foreach (ManagementObject mo in disks)
+            foreach (ManagementObject mo in results)
             {
                 if (mo["IPAddress"] != null && mo["MACAddress"].ToString().Trim() != "")
                 {
@@ -498,10 +498,10 @@ namespace WORM
 
             String harddiskID = "";
             searcher = new ManagementObjectSearcher(scope, new ObjectQuery("Select signature,size, interfacetype from Win32_DiskDrive"));
-            disks = searcher.Get();
+            results = searcher.Get();
             // Stops at the first disk whose signature text is non-empty. A disk with no
             // signature, such as a GPT disk, gives empty text and the next disk is read.
-            foreach (ManagementObject mo in disks)
+            foreach (ManagementObject mo in results)
             {
                 harddiskID = Convert.ToString(mo["signature"]);
                 if (harddiskID.Length > 0)
@@ -511,16 +511,16 @@ namespace WORM
             }
             // The key is the MAC reversed followed by the disk signature reversed. With MAC
             // "001A2B3C4D5E" and signature "12345", uid is "E5D4C3B2A10054321".
-            char[] arr = MACAddress.ToCharArray();
-            char[] arr1 = harddiskID.ToCharArray();
-            for (int i = arr.Length - 1; i >= 0; i--)
+            char[] macChars = MACAddress.ToCharArray();
+            char[] signatureChars = harddiskID.ToCharArray();
+            for (int i = macChars.Length - 1; i >= 0; i--)
             {
-                uid = uid + arr[i];
+                uid = uid + macChars[i];
 
             }
-            for (int i = arr1.Length - 1; i >= 0; i--)
+            for (int i = signatureChars.Length - 1; i >= 0; i--)
             {
-                uid = uid + arr1[i];
+                uid = uid + signatureChars[i];
 
             }
             return uid;
