@@ -1050,7 +1050,7 @@ namespace WORM
                     isValidCores = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 isValidCores = false;
             }
@@ -1071,7 +1071,7 @@ namespace WORM
                 else
                     isValidProcessorSpeed = false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 isValidProcessorSpeed = false;
             }
@@ -1087,7 +1087,7 @@ namespace WORM
                 else
                     isValidRamCapacity = false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 isValidRamCapacity = false;
             }
@@ -1103,7 +1103,7 @@ namespace WORM
                 else
                     isValidHddCapacity = false;
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 isValidHddCapacity = false;
             }
