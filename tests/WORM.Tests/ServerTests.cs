@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WORM.Tests
 {
-    public class JobTests
+    public class ServerTests
     {
         private static string Result(frm_Server server, string computer)
         {
