@@ -54,13 +54,13 @@ namespace WORM
             // Cancelling either the login or the center-info dialog ends the send silently.
             if (!isValid) return;
 
-            frm_Login f = new frm_Login();
-            if (f.ShowDialog() == DialogResult.OK)
+            frm_Login login = new frm_Login();
+            if (login.ShowDialog() == DialogResult.OK)
             {              
                     // CenterID is static, so it holds whatever was last assigned to it when the
                     // center dialog opens.
-                    frmCenterInfo f1 = new frmCenterInfo(CenterID);
-                    if (f1.ShowDialog() == DialogResult.OK)
+                    frmCenterInfo centerInfo = new frmCenterInfo(CenterID);
+                    if (centerInfo.ShowDialog() == DialogResult.OK)
                     {
                         CenterDetails cd = new CenterDetails();
                         cd.centerCode = CenterID.ToString();
